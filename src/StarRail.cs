@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class StarRail : MonoBehaviour
+{
+    public bool nIsUp;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Wheel : MonoBehaviour
+{
+    public float gripMaterial;
+}
