@@ -23,7 +23,7 @@ public class AICarParking : UnityEngine.MonoBehaviour
 			return;
 		}
 		
-		UnityEngine.Debug.Log(("~~~~~~~~~~~~BBBBBBBBBB:" + other.name + "~~~" + transform.name));
+		UnityEngine.Debug.Log("~~~~~~~~~~~~BBBBBBBBBB:" + other.name + "~~~" + transform.name);
 		
 		// Zone "5" is inverted: an AI car inside sets nType true here, false elsewhere.
 		if (transform.name == "5")
@@ -44,7 +44,7 @@ public class AICarParking : UnityEngine.MonoBehaviour
 		}
 		
 		
-		UnityEngine.Debug.Log(("~~~~~~~~~~~~AAA:" + other.name + "~~~" + transform.name));
+		UnityEngine.Debug.Log("~~~~~~~~~~~~AAA:" + other.name + "~~~" + transform.name);
 		if (transform.name == "5")
 		{
 			nType = false;

@@ -7,7 +7,7 @@ public class elevavorMangager : UnityEngine.MonoBehaviour
 	
 	public virtual void Start()
 	{
-		UnityEngine.Debug.Log(("******************************nElevtors.Lenght = " + nElevtors.Length));
+		UnityEngine.Debug.Log("******************************nElevtors.Lenght = " + nElevtors.Length);
 	}
 	
 	public virtual void PauseElevtor()
